@@ -87,82 +87,91 @@ namespace LayerHandling.UI
             // they are.
             if (_Layers.Count == 0)
             {
-                // lese bzw erstelle Leitungslayernamen aus RegEintrag
+                LoadLeitungLayersFromRegistry(_pxRegistry, _Layers);
+            }
+            SetDatenToDgvLeitungLayer(_Layers);
 
-                string Prefix = _pxRegistry.PREFIX;
+        }
 
-                PropertyInfo[] _allRegProperties = typeof(PX_RegistryRead).GetProperties();
-                string[] _columnProperties;
-                List<string> _leitungColumns = new List<string>();
+        /// <summary>
+        /// Fügt _Layers die Leitungen der Rohrversion aus der Registry an; auch die Vorgaben-Tabelle
+        /// (ucLayerHandling) wird so gefüllt.
+        /// </summary>
+        public static void LoadLeitungLayersFromRegistry(PX_RegistryRead _pxRegistry, List<clLeitungLayer> _Layers)
+        {
+            // lese bzw erstelle Leitungslayernamen aus RegEintrag
+
+            string Prefix = _pxRegistry.PREFIX;
+
+            PropertyInfo[] _allRegProperties = typeof(PX_RegistryRead).GetProperties();
+            string[] _columnProperties;
+            List<string> _leitungColumns = new List<string>();
+
+            foreach (PropertyInfo _property in _allRegProperties)
+            {
+                if (_property.Name.ToUpper().StartsWith("COL0") || _property.Name.ToUpper().StartsWith("COL1"))
+                {
+                    // "COL05".Split('L') gives "CO" and "05", so the pipe number is 5.
+                    _columnProperties = _property.Name.ToUpper().Split('L');
+                    _leitungColumns.Add(_columnProperties[1]);
+                }
+            }
+
+            foreach (string _column in _leitungColumns)
+            {
+                // A suffix that is not a number throws a FormatException.
+                UInt16 _leitungNr = Convert.ToUInt16(_column);
+                string _pxLeitungName = "";
+                string _pxLeitungBeschreibung = "";
+
+                // Int32.MaxValue marks that no COL property matched this pipe number.
+                int _pxLeitungSymbolLayer = Int32.MaxValue;//Leitungssymbollayernummer belegen
 
                 foreach (PropertyInfo _property in _allRegProperties)
                 {
                     if (_property.Name.ToUpper().StartsWith("COL0") || _property.Name.ToUpper().StartsWith("COL1"))
                     {
-                        // "COL05".Split('L') gives "CO" and "05", so the pipe number is 5.
                         _columnProperties = _property.Name.ToUpper().Split('L');
-                        _leitungColumns.Add(_columnProperties[1]);
+
+                        if (Convert.ToInt16(_columnProperties[1]) == _leitungNr)
+                        {
+                            // The COL property value must be an int, or the cast throws.
+                            _pxLeitungSymbolLayer = (int)_property.GetValue(_pxRegistry, null);
+                        }
                     }
+                    else if (_property.Name.ToUpper().StartsWith("LTGLAYNAME0") || _property.Name.ToUpper().StartsWith("LTGLAYNAME1"))
+                    {
+                        // "LTGLAYNAME05".Split('E') gives "LTGLAYNAM" and "05".
+                        _columnProperties = _property.Name.ToUpper().Split('E');
+
+                        if (Convert.ToInt16(_columnProperties[1]) == _leitungNr)
+                        {
+                            _pxLeitungName = (string)_property.GetValue(_pxRegistry, null);
+                        }
+                    }
+                    else if (_property.Name.ToUpper().StartsWith("LTGLAYDESCR0") || _property.Name.ToUpper().StartsWith("LTGLAYDESCR1"))
+                    {
+                        // "LTGLAYDESCR05".Split('R') gives "LTGLAYDESC" and "05".
+                        _columnProperties = _property.Name.ToUpper().Split('R');
+
+                        if (Convert.ToInt16(_columnProperties[1]) == _leitungNr)
+                        {
+                            _pxLeitungBeschreibung = (string)_property.GetValue(_pxRegistry, null);
+                        }
+                    }
+
+
                 }
 
-                foreach (string _column in _leitungColumns)
+                // A pipe needs both a symbol layer and a name; an empty description is
+                // allowed.
+                if (_pxLeitungSymbolLayer < Int32.MaxValue && _pxLeitungName != "")
                 {
-                    // A suffix that is not a number throws a FormatException.
-                    UInt16 _leitungNr = Convert.ToUInt16(_column);
-                    string _pxLeitungName = "";
-                    string _pxLeitungBeschreibung = "";
-
-                    // Int32.MaxValue marks that no COL property matched this pipe number.
-                    int _pxLeitungSymbolLayer = Int32.MaxValue;//Leitungssymbollayernummer belegen
-
-                    foreach (PropertyInfo _property in _allRegProperties)
-                    {
-                        if (_property.Name.ToUpper().StartsWith("COL0") || _property.Name.ToUpper().StartsWith("COL1"))
-                        {
-                            _columnProperties = _property.Name.ToUpper().Split('L');
-
-                            if (Convert.ToInt16(_columnProperties[1]) == _leitungNr)
-                            {
-                                // The COL property value must be an int, or the cast throws.
-                                _pxLeitungSymbolLayer = (int)_property.GetValue(_pxRegistry, null);
-                            }
-                        }
-                        else if (_property.Name.ToUpper().StartsWith("LTGLAYNAME0") || _property.Name.ToUpper().StartsWith("LTGLAYNAME1"))
-                        {
-                            // "LTGLAYNAME05".Split('E') gives "LTGLAYNAM" and "05".
-                            _columnProperties = _property.Name.ToUpper().Split('E');
-
-                            if (Convert.ToInt16(_columnProperties[1]) == _leitungNr)
-                            {
-                                _pxLeitungName = (string)_property.GetValue(_pxRegistry, null);
-                            }
-                        }
-                        else if (_property.Name.ToUpper().StartsWith("LTGLAYDESCR0") || _property.Name.ToUpper().StartsWith("LTGLAYDESCR1"))
-                        {
-                            // "LTGLAYDESCR05".Split('R') gives "LTGLAYDESC" and "05".
-                            _columnProperties = _property.Name.ToUpper().Split('R');
-
-                            if (Convert.ToInt16(_columnProperties[1]) == _leitungNr)
-                            {
-                                _pxLeitungBeschreibung = (string)_property.GetValue(_pxRegistry, null);
-                            }
-                        }
-
-
-                    }
-
-                    // A pipe needs both a symbol layer and a name; an empty description is
-                    // allowed.
-                    if (_pxLeitungSymbolLayer < Int32.MaxValue && _pxLeitungName != "")
-                    {
-                        _Layers.Add(new clLeitungLayer(_leitungNr, _pxLeitungName, _pxLeitungSymbolLayer, _pxLeitungBeschreibung));
-                    }
-
-
+                    _Layers.Add(new clLeitungLayer(_leitungNr, _pxLeitungName, _pxLeitungSymbolLayer, _pxLeitungBeschreibung));
                 }
-            }
-            SetDatenToDgvLeitungLayer(_Layers);
 
+
+            }
         }
 
         private void SetDatenToDgvLeitungLayer(List<clLeitungLayer> _Layers)
