@@ -1,7 +1,6 @@
 using Autodesk.AutoCAD.DatabaseServices;
 using LayerHandling.pxLayerManage.BaseElements;
 using LayerHandling.UI.LayerListSPackUp;
-using LayerHandling.UI.LayerListSPackUp.Model;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
