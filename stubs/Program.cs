@@ -58,11 +58,6 @@ namespace AcadStandIn
         [STAThread]
         static int Main(string[] args)
         {
-            if (args.Length != 2)
-            {
-                Console.Error.WriteLine("usage: AcadStandIn.exe PLUGIN.dll COMMAND");
-                return 2;
-            }
             foreach (Type type in Assembly.LoadFrom(args[0]).GetTypes())
             {
                 foreach (MethodInfo method in type.GetMethods())
