@@ -179,7 +179,7 @@ namespace LayerHandling.UI
                     {
                         _dgvLayersTo.Rows.Add(_row);
                     }
-                    catch { }
+                    catch { continue; }
 
                     // Column 1 must be a combo box cell. The copied name is added to its items
                     // before it is set as the value, because a combo box cell shows an error for a
