@@ -136,19 +136,19 @@ namespace LayerHandling.UI
         {
             // Wenn das Vorlagen-Panel sichtbar ist, dann wird der Inhalt der
             // Vorlage in die Zeichnung kopiert.
-            bool _isgoingFromVorlageToZeichnung = false;
+            bool _isgoingFromZeichnungToVorlage = false;
             DataGridView _dgvLayersFrom = null;
             DataGridView _dgvLayersTo = null;
 
             if (this.pnl_Vorlage.Visible)
             {
-                _isgoingFromVorlageToZeichnung = false;
+                _isgoingFromZeichnungToVorlage = false;
                 _dgvLayersFrom = GetDgvLayersOfPanel(pnl_Vorlage);
                 _dgvLayersTo = GetDgvLayersOfPanel(pnl_Zeichnung);
             }
             else
             {
-                _isgoingFromVorlageToZeichnung = true;
+                _isgoingFromZeichnungToVorlage = true;
                 _dgvLayersFrom = GetDgvLayersOfPanel(pnl_Zeichnung);
                 _dgvLayersTo = GetDgvLayersOfPanel(pnl_Vorlage);
             }
@@ -207,7 +207,7 @@ namespace LayerHandling.UI
 
                     //Die Zellen der Rohrgröße werden farblich hinterlegt um klarzustellen aus welcher 
                     //Layertabelle die Einstellung kommt: Vorlage/Vorgabe
-                    if (_isgoingFromVorlageToZeichnung)
+                    if (_isgoingFromZeichnungToVorlage)
                     {
                         // LightGray marks rows copied from the drawing into the template.
                         // LightGreen marks rows copied from the template into the drawing.
