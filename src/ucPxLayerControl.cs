@@ -85,10 +85,9 @@ namespace LayerHandling.UI
                 // found the result is null and the copy handler throws.
                 if (_ctr.GetType() == typeof(ucLayerHandling))
                 {
-                    ucLayerHandling _uc1 = (ucLayerHandling)_ctr;
                     // The lookup depends on the child control names splitContainer2, groupBox1 and
                     // dgv_Layers. Renaming any of them breaks the lookup.
-                    Control _splitContainer2 = _uc1.Controls["splitContainer2"];
+                    Control _splitContainer2 = _ctr.Controls["splitContainer2"];
                     Control _pnl2 = ((SplitContainer)_splitContainer2).Panel2;
                     Control _gpb = _pnl2.Controls["groupBox1"];
                     _dgvLayers = (DataGridView)_gpb.Controls["dgv_Layers"];
@@ -117,8 +116,7 @@ namespace LayerHandling.UI
             {
                 // A null cell converts to 0. A value outside the Int16 range throws
                 // OverflowException.
-                int _tempIndex = Convert.ToInt16(_dgvRow.Cells[0].Value);
-                _ret.Add(_tempIndex);
+                _ret.Add(Convert.ToInt16(_dgvRow.Cells[0].Value));
             }
             _ret.Sort();
             return _ret;
