@@ -27,13 +27,11 @@ namespace LayerHandling.UI
 
             _pxRegistry = new PX_RegistryRead(_pipeVersion);
 
-            List<clLeitungLayer> _leitungLayers = new List<clLeitungLayer>();
-
             InitializeComponent();
 
             // An empty list means the drawing holds no pipe-layer settings, so LoadNewDaten
             // rebuilds them from the registry.
-            _leitungLayers = clLayerManagement.GetLayerSettingsFromDrawing(LeitungsLayerKey);
+            List<clLeitungLayer> _leitungLayers = clLayerManagement.GetLayerSettingsFromDrawing(LeitungsLayerKey);
 
             LoadNewDaten(_leitungLayers);
 
@@ -265,9 +263,7 @@ namespace LayerHandling.UI
         {
             lvw_Layers.Items.Clear();
 
-            List<clLeitungLayer> _leitungLayers = new List<clLeitungLayer>();
-
-            _leitungLayers = clLayerManagement.GetLayerSettingsFromDrawing(LeitungsLayerKey);
+            List<clLeitungLayer> _leitungLayers = clLayerManagement.GetLayerSettingsFromDrawing(LeitungsLayerKey);
 
             LoadNewDaten(_leitungLayers);
         }
