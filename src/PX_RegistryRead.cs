@@ -22,8 +22,6 @@ namespace PipeOptions.pxRegistry
             }
         }
 
-        public string PREFIX { get; private set; }
-
         public int COL01 { get; private set; }
         public int COL02 { get; private set; }
         public int COL03 { get; private set; }

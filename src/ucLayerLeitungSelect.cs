@@ -99,8 +99,6 @@ namespace LayerHandling.UI
         {
             // lese bzw erstelle Leitungslayernamen aus RegEintrag
 
-            string Prefix = _pxRegistry.PREFIX;
-
             PropertyInfo[] _allRegProperties = typeof(PX_RegistryRead).GetProperties();
             string[] _columnProperties;
             List<string> _leitungColumns = new List<string>();
